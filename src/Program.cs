@@ -1,7 +1,5 @@
 using System;
-using System.Security.Cryptography;
 using System.ServiceProcess;
-using Microsoft.Win32;
 using System.Windows.Forms;
 
 namespace CheckLicenseManager
